@@ -473,18 +473,18 @@ namespace Chicken_Origami_Invaders
                 // the hit flash and throughout the dying fall.
                 if (impacta || estado == EstadoArana.Muriendo)
                 {
-                    spriteBatch.Draw(texBase, posArana, new Color(Color.Red.R, Color.Red.G, Color.Red.B, 90));
+                    spriteBatch.Draw(texBase, posArana, new Color(Color.Red.R, Color.Red.G, Color.Red.B, (byte)90));
                     if (estado == EstadoArana.Colgada)
                     {
                         if (posArana.X < 600)
-                            spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, 90), 0f, Vector2.Zero, 1f, SpriteEffects.FlipHorizontally, 1f);
+                            spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, (byte)90), 0f, Vector2.Zero, 1f, SpriteEffects.FlipHorizontally, 1f);
                         else
-                            spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, 90), 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                            spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, (byte)90), 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
                     }
                     else
-                        spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, 90), 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
+                        spriteBatch.Draw(texPatas, posArana, recPatas, new Color(Color.Red.R, Color.Red.G, Color.Red.B, (byte)90), 0f, Vector2.Zero, 1f, SpriteEffects.None, 1f);
 
-                    spriteBatch.Draw(texCara, new Vector2(posArana.X + 60, posArana.Y + 100), recCara, new Color(Color.Red.R, Color.Red.G, Color.Red.B, 90));
+                    spriteBatch.Draw(texCara, new Vector2(posArana.X + 60, posArana.Y + 100), recCara, new Color(Color.Red.R, Color.Red.G, Color.Red.B, (byte)90));
                    
                 }
 

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 
 namespace Chicken_Origami_Invaders
 {
-    public delegate void DelegadoValorRuleta(int valor);
     /// <summary>
     /// One reel of the prize roulette. The strip scrolls upward through 64-pixel frames, slows down
     /// when told to stop, snaps to a frame edge and reports that frame's value once.

@@ -471,7 +471,7 @@ namespace Chicken_Origami_Invaders
             {
                 // Pause dims the game with black at alpha 100 so the play field stays visible
                 // behind the menu.
-                spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, 100));
+                spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)100));
                 if (DatosJugador.LugarGuardar == null)
                 {
                     MiDrawString.DrawString(spriteBatch, "Storage Device", posStorage, 30, 0.7f, Color.White, 0);
@@ -487,7 +487,7 @@ namespace Chicken_Origami_Invaders
             {
                 if (Microsoft.Xna.Framework.GamerServices.Guide.IsTrialMode)
                 {
-                    spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, 100));
+                    spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)100));
                     spriteBatch.Draw(texLetrasGameOver, posGameOver, Color.White);
                     MiDrawString.DrawString(spriteBatch, "You lost all your lives!!!", new Vector2(640 - (MiDrawString.LargoCadena("You lost all your lives!!!", 30, 0.7f) / 2), 300), 30, 0.7f, Color.White, 0.0f);
                     MiDrawString.DrawString(spriteBatch, "...But go on with the trial mode.", new Vector2(640 - (MiDrawString.LargoCadena("...But go on with the trial mode.", 30, 0.7f) / 2), 400), 30, 0.7f, Color.White, 0.0f);
@@ -496,7 +496,7 @@ namespace Chicken_Origami_Invaders
                 {
                     {
                         // Game over uses a darker dim, alpha 190, than pause.
-                        spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, 190));
+                        spriteBatch.Draw(texAuxFondo, new Rectangle(0, 0, 1280, 720), new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)190));
                         //lo pinto antes para q se disimulen los huecos
                         spriteBatch.Draw(texLetrasGameOver, posGameOver, Color.White);
                         if (!hayContinues)

@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Chicken_Origami_Invaders.Escena_Jugando.Layer_Action.Disparos_y_Pows;
 using Chicken_Origami_Invaders.Staticas;
-using Chicken_Origami_Invaders.EstadosDeJuego;
 
 namespace Chicken_Origami_Invaders
 {

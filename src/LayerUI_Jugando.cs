@@ -3,9 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 
-using Chicken_Origami_Invaders.Interface;
-using Chicken_Origami_Invaders.Sprite;
-using Chicken_Origami_Invaders.Modelos;
 using Chicken_Origami_Invaders.Staticas;
 
 namespace Chicken_Origami_Invaders

@@ -250,7 +250,7 @@ namespace Chicken_Origami_Invaders
                         // The sound plays each time the loop reaches frame 4, which appears once
                         // per cycle of the sequence.
                         if (arrayAnimaDerrotadaNaranja[currentFrameDerrota1] == recDer4)
-                            Music.ElmeroPatata();
+                            Music.AdriPatata();
 
                         recDerApintar = arrayAnimaDerrotadaNaranja[currentFrameDerrota1++];
                     }

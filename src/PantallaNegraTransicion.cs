@@ -76,7 +76,6 @@ namespace Chicken_Origami_Invaders
             return activo;
         }
 
-            public delegate void DelegadoMoverGallina(bool b);
         
         public event DelegadoMoverGallina pantallaCubierta;
 

@@ -52,24 +52,24 @@ namespace Chicken_Origami_Invaders
             spriteBatch.Draw(Disfraces.texChivato,
                 new Rectangle(0,
                     0, anchoCoberturaExtraIzquierda, 720),
-                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, 255));
+                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)255));
 
             spriteBatch.Draw(Disfraces.texChivato,
                 new Rectangle(0,
                     0, 1280, altoCoberturaExtraSuperior),
-                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, 255));
+                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)255));
 
             // The bottom and right strips start 15 and 30 pixels inside the lit texture to overlap
             // its edges and leave no gap.
             spriteBatch.Draw(Disfraces.texChivato,
                 new Rectangle(0,
                     (int)posCoberturaAuxiliarAbajo.Y - 15, 1280, altoCoberturaAbajo),
-                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, 255));
+                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)255));
 
             spriteBatch.Draw(Disfraces.texChivato,
                 new Rectangle((int)posCoberturaAuxiliarDerecha.X - 30,
                     0, anchoCoberturaDerecha, 720),
-                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, 255));
+                    new Color(Color.Black.R, Color.Black.G, Color.Black.B, (byte)255));
 
             Posiciones.EstaticaOjosGato.Draw(spriteBatch, Color.White);
             Posiciones.EstaticaSombraVampiro.DrawBordes(spriteBatch);

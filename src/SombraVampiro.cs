@@ -649,7 +649,7 @@ namespace Chicken_Origami_Invaders
             // The alpha is taken from LimitecontadoresHaciendoPunto, which is 10, so the blue
             // outline is drawn at 10 out of 255 alpha. Changing that knitting limit also changes
             // how visible the outline is.
-            Color color_Sombra_Bordes = new Color(Color.Blue.R, Color.Blue.G, Color.Blue.B, LimitecontadoresHaciendoPunto);
+            Color color_Sombra_Bordes = new Color(Color.Blue.R, Color.Blue.G, Color.Blue.B, (byte)LimitecontadoresHaciendoPunto);
             switch (estadoSombra)
             {
                 case EstadoSombra.Normal:

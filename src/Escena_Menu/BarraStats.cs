@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input.Touch;
-using Chicken_Origami_Invaders.Escena_Partida.Disfraces;
 
 namespace Chicken_Origami_Invaders.Escena_Menu {
     public class BarraStats {
