@@ -29,7 +29,21 @@ namespace Chicken_Origami_Invaders
         Subiendo,
         Cayendo,
         Derrotado,
-        GameOverDelTodo
+        GameOverDelTodo,
+        /// <summary>
+        /// The egg's state: the same value as FaseA, the state BossFinal starts in and the one in
+        /// which the egg takes hits.
+        /// </summary>
+        InicioBossFinal = FaseA
+    }
+    /// <summary>
+    /// Origami levels as stored in Origami.EstadoOrigami1. Level 0 is dead; the spider boss's
+    /// squad uses level 3, so one OrigamiDown(3, ...) takes it to 0.
+    /// </summary>
+    public enum Diferentes_Estados_Origami
+    {
+        Muerto = 0,
+        Tierzarana1 = 3
     }
     internal enum EstadoSombra
     {

@@ -21,7 +21,7 @@ namespace Chicken_Origami_Invaders
         /// 38 and 57. Bosses use hundreds, 100 to 500, and themed levels use thousands, 1000 to
         /// 30000. A code with no case leaves all three current fields as they were.
         /// </summary>
-        private static void CambiaDisfrazHilo(int numProvisiona)
+        internal static void CambiaDisfrazHilo(int numProvisiona)
         {
 
             // Every case loads only the fields that are still null, so each texture is read from
