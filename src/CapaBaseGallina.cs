@@ -34,11 +34,10 @@ namespace Chicken_Origami_Invaders
         Texture2D verRec;
 
         /// <summary>
-        /// Hit boxes in the 244x296 frame of the chicken, measured from pos: the body and legs
-        /// below, the head and the cat above. With the shield up both cover the whole frame.
+        /// Shield flag from the last Update; with the shield up both hit boxes cover the whole
+        /// frame.
         /// </summary>
-        Rectangle recCol_1;
-        Rectangle recCol_2;
+        bool hayEscudo = false;
 
         public Vector2 PosGallina
         {
@@ -53,14 +52,28 @@ namespace Chicken_Origami_Invaders
             get { return girado; }
         }
 
+        /// <summary>
+        /// Hit boxes in the 244x296 frame of the chicken, measured from pos (not from the turned
+        /// drawing position): RecCol_1 the body and legs, RecCol_2 the head and the cat above.
+        /// </summary>
         public Rectangle RecCol_1
         {
-            get { return recCol_1; }
+            get
+            {
+                if (hayEscudo)
+                    return new Rectangle((int)pos.X, (int)pos.Y, 244, 296);
+                return new Rectangle((int)pos.X + 50, (int)pos.Y + 130, 144, 150);
+            }
         }
 
         public Rectangle RecCol_2
         {
-            get { return recCol_2; }
+            get
+            {
+                if (hayEscudo)
+                    return new Rectangle((int)pos.X, (int)pos.Y, 244, 296);
+                return new Rectangle((int)pos.X + 80, (int)pos.Y + 40, 84, 90);
+            }
         }
 
         public CapaBaseGallina(Texture2D texCapaBase, Texture2D verRect, Vector2 posInicial)
@@ -73,12 +86,11 @@ namespace Chicken_Origami_Invaders
             altoRedimensionado = (int)(Posiciones.altoPantallaParaFactorConversion * texCapaBase.Height / 720f * Posiciones.redimensionGallinaY);
 
             recApintar = new Rectangle(0, 0, texCapaBase.Width, texCapaBase.Height);
-
-            ActualizaRecColision(false);
         }
 
         public void Update(GameTime gameTime, bool hayEscudo)
         {
+            this.hayEscudo = hayEscudo;
             posApintar = pos;
 
             if (girado)
@@ -106,26 +118,6 @@ namespace Chicken_Origami_Invaders
                 ejeRotacionPeo = new Vector2(144, 148);
                 mirandoDerecha = 1;
             }
-
-            ActualizaRecColision(hayEscudo);
-        }
-
-        /// <summary>
-        /// The boxes follow pos, not the turned drawing position, so they stay inside the
-        /// 244x296 frame at PosGallina.
-        /// </summary>
-        private void ActualizaRecColision(bool hayEscudo)
-        {
-            if (hayEscudo)
-            {
-                recCol_1 = new Rectangle((int)pos.X, (int)pos.Y, 244, 296);
-                recCol_2 = recCol_1;
-            }
-            else
-            {
-                recCol_1 = new Rectangle((int)pos.X + 50, (int)pos.Y + 130, 144, 150);
-                recCol_2 = new Rectangle((int)pos.X + 80, (int)pos.Y + 40, 84, 90);
-            }
         }
 
         SpriteEffects spriteEffects = SpriteEffects.FlipHorizontally;
@@ -145,8 +137,8 @@ namespace Chicken_Origami_Invaders
 
             if (Posiciones.pintaRecColisiones)
             {
-                spriteBatch.Draw(verRec, recCol_1, null, Color.Red);
-                spriteBatch.Draw(verRec, recCol_2, null, Color.Red);
+                spriteBatch.Draw(verRec, RecCol_1, null, Color.Red);
+                spriteBatch.Draw(verRec, RecCol_2, null, Color.Red);
             }
         }
 

@@ -89,7 +89,7 @@ namespace Chicken_Origami_Invaders {
         }
 
 
-        public static void DrawString(SpriteBatch spriteBatch, string texto, Vector2 pos, int separacion, float zoom, Color filtroColor, float rotacion) {
+        public static void DrawString(SpriteBatch spriteBatch, string texto, Vector2 pos, int separacion, float zoom, Color filtroColor, float rotacion = 0f) {
 
             // Lower-casing first lets upper-case text find the lower-case keys; "Ñ" becomes "ñ".
             string textoLower = texto.ToLower();
