@@ -21,7 +21,7 @@ namespace Juego_Chicken.Tests
         public static readonly string Datos = Path.Combine(Path.GetTempPath(), "chicken-tests-" + Environment.ProcessId);
 
         readonly object plataforma;
-        readonly MethodInfo eventos, update, draw;
+        readonly MethodInfo eventos, update, draw, hiloUI;
         TimeSpan total;
 
         public Juego()
@@ -34,9 +34,10 @@ namespace Juego_Chicken.Tests
             eventos = plataforma.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
             update = typeof(Game).GetMethod("DoUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
             draw = typeof(Game).GetMethod("DoDraw", BindingFlags.NonPublic | BindingFlags.Instance);
+            hiloUI = typeof(Game).Assembly.GetType("Microsoft.Xna.Framework.Threading").GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
         }
 
-        /// <summary>Runs n frames of 1/60 s: SDL events, Update and Draw.</summary>
+        /// <summary>Runs n frames of 1/60 s as the platform's loop does: SDL events, Update, Draw and the work other threads hand to this one.</summary>
         public void Frames(int n)
         {
             TimeSpan paso = TimeSpan.FromTicks(166667);
@@ -47,6 +48,7 @@ namespace Juego_Chicken.Tests
                 GameTime t = new GameTime(total, paso);
                 update.Invoke(Game, new object[] { t });
                 draw.Invoke(Game, new object[] { t });
+                hiloUI.Invoke(null, null);
             }
         }
 
