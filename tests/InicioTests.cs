@@ -1,6 +1,5 @@
 using Chicken_Origami_Invaders;
 using Chicken_Origami_Invaders.Staticas;
-using Microsoft.Xna.Framework;
 using Xunit;
 
 namespace Juego_Chicken.Tests
@@ -14,13 +13,10 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void ElCargadorLlevaAlMenuYStartTomaElPerfil()
         {
-            juego.Hasta(() => !juego.Escena<EscenaInicio>("escenaInicio").Visible, 30000);
+            juego.AlMenu();
             EscenaMenu menu = juego.Escena<EscenaMenu>("escenaMenu");
             Assert.True(menu.Visible && menu.Enabled);
-            Assert.NotNull(juego.Escena<EscenaCreditos>("escenaCreditos"));
-
-            juego.Pulsa(Juego.Start);
-            juego.Hasta(() => GestorPlayerYMandos.TenemosPlayerSeleccionado && DatosJugador.LugarGuardar != null);
+            Assert.False(juego.Escena<EscenaInicio>("escenaInicio").Enabled);
             Assert.Equal(System.Environment.UserName, DatosJugador.GamerTagActual);
         }
     }

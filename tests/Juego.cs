@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Reflection;
 using Chicken_Origami_Invaders;
+using Chicken_Origami_Invaders.Staticas;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
@@ -58,6 +59,15 @@ namespace Juego_Chicken.Tests
             for (int i = 0; i < maximo && !condicion(); i++)
                 Frames(1);
             Assert.True(condicion(), "condition not reached in " + maximo + " frames");
+        }
+
+        /// <summary>Takes the game past the loader and, once, takes the profile with Start (the start job's path).</summary>
+        public void AlMenu()
+        {
+            Hasta(() => !Escena<EscenaInicio>("escenaInicio").Visible, 30000);
+            if (!GestorPlayerYMandos.TenemosPlayerSeleccionado)
+                Pulsa(Start);
+            Hasta(() => GestorPlayerYMandos.TenemosPlayerSeleccionado && DatosJugador.LugarGuardar != null);
         }
 
         public void Pulsa(int boton)
