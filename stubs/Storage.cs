@@ -10,7 +10,7 @@ namespace Microsoft.Xna.Framework.Storage
 {
     public sealed class StorageDevice
     {
-        readonly string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "SavedGames");
+        readonly string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "SavedGames");
 
         public bool IsConnected { get { return true; } }
 
