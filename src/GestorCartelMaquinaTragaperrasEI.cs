@@ -408,15 +408,16 @@ namespace Chicken_Origami_Invaders
             marcoGris2.Draw(spriteBatch);
             marcoGris3.Draw(spriteBatch);
 
-            //Numero de la siguiente oleada con la cuadricula de numeros 0-9
+            //Numero de la siguiente oleada con la cuadricula de numeros 0-9, casillas cuadradas
+            //una debajo de otra como las pinta GestorPOW
             if (!esFinalBoss)
             {
                 string siguienteOleada = (Posiciones.OleadaActual + 1).ToString();
-                int anchoNumero = texNumeros.Width / 10;
+                int ladoNumero = texNumeros.Width;
                 for (int i = 0; i < siguienteOleada.Length; i++)
                 {
-                    DibujaFrame(spriteBatch, texNumeros, posMarco + posRelNumeros + new Vector2(i * anchoNumero, 0),
-                        siguienteOleada[i] - '0', 10);
+                    spriteBatch.Draw(texNumeros, posMarco + posRelNumeros + new Vector2(i * ladoNumero, 0),
+                        new Rectangle(0, (siguienteOleada[i] - '0') * ladoNumero, ladoNumero, ladoNumero), Color.White);
                 }
             }
 

@@ -14,9 +14,9 @@ namespace Juego_Chicken.Tests
         public void ElCargadorLlevaAlMenuYStartTomaElPerfil()
         {
             juego.AlMenu();
-            EscenaMenu menu = juego.Escena<EscenaMenu>("escenaMenu");
-            Assert.True(menu.Visible && menu.Enabled);
+            Assert.True(juego.Escena<bool>("hemosPasadoEscenaInicio"));
             Assert.False(juego.Escena<EscenaInicio>("escenaInicio").Enabled);
+            Assert.NotNull(juego.Escena<EscenaJugandoLearningSchool>("escenaJugandoLearning"));
             Assert.Equal(System.Environment.UserName, DatosJugador.GamerTagActual);
         }
     }

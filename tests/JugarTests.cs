@@ -1,0 +1,325 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Chicken_Origami_Invaders;
+using Chicken_Origami_Invaders.Staticas;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Xunit;
+
+namespace Juego_Chicken.Tests
+{
+    /// <summary>Play (menu entry 0), pause and game over.</summary>
+    [Collection("juego")]
+    public class JugarTests
+    {
+        readonly Juego juego;
+        public JugarTests(Juego juego) { this.juego = juego; }
+
+        EscenaMenu Menu { get { return juego.Escena<EscenaMenu>("escenaMenu"); } }
+        EscenaJugando Jugando { get { return juego.Escena<EscenaJugando>("escenaJugando"); } }
+        EscenaPausa Pausa { get { return juego.Escena<EscenaPausa>("escenaPausa"); } }
+        EscenaIntermedia Intermedia { get { return juego.Escena<EscenaIntermedia>("escenaIntermedia"); } }
+        LayerGUIIngame Gui { get { return Jugando.capaGUI; } }
+        GestorCajonMielitos Cajon { get { return Juego.Campo<GestorCajonMielitos>(Gui, "gestorCajonMielitos"); } }
+        GestorPOW Pow { get { return Juego.Campo<GestorPOW>(Gui, "gestorPow"); } }
+        int Vidas { get { return Juego.Campo<int>(Juego.Campo<GestorVidas>(Gui, "gestorVidas"), "numVidas"); } }
+        long Puntos { get { return Juego.Campo<GestorPuntos>(Gui, "gestorPuntos").Puntos; } }
+        float XGallina { get { return Jugando.capaAction.gestorGallina.DamePosGallina().X; } }
+        bool PuedeMoverse { get { return Juego.Campo<bool>(Jugando, "permitidoMoverGallina"); } }
+
+        static void Pon(object o, string nombre, object valor)
+        {
+            Type t = o as Type ?? o.GetType();
+            FieldInfo f = null;
+            while (f == null && t != null) { f = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static); t = t.BaseType; }
+            f.SetValue(o is Type ? null : o, valor);
+        }
+
+        /// <summary>From wherever the last test left the game to the main menu, on "Play", with the trial boss timer restarted.</summary>
+        void AlMenuPrincipal()
+        {
+            juego.AlMenu();
+            if (!(Menu.Visible && Menu.Enabled))
+            {
+                typeof(Game1).GetMethod("escenaJugando_goMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(juego.Game, new object[] { null, EventArgs.Empty });
+                juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
+            }
+            // B closes the tutorial, leaves the high scores and slides a side panel back to the main one.
+            for (int i = 0; i < 3 && (Menu.tutorial.Activo || Menu.menuPpal.estadoMenu != EstadosMenuPrincipal.Menu || Juego.Campo<int>(Menu, "indicadorMenuActivo") != 2); i++)
+            {
+                juego.Pulsa(Juego.B);
+                juego.Hasta(() => Juego.Campo<bool>(Menu, "MenusQuietos"), 300);
+            }
+            for (int i = 0; i < 7 && Menu.menuPpal.IndicadorTextoActivo != 0; i++)
+                juego.Pulsa(Juego.Arriba);
+            Assert.Equal(2, Juego.Campo<int>(Menu, "indicadorMenuActivo"));
+            Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
+            Assert.Equal(0, Menu.menuPpal.IndicadorTextoActivo);
+            // Game time runs fast here: the trial boss (Game1.contadorBossDemo) must not come in the middle of a test.
+            Pon(juego.Game, "contadorBossDemo", 0);
+            Pon(juego.Game, "hayQlanzarBossDemo", false);
+        }
+
+        /// <summary>Menu → A (in trial with saved games: the warning, answered "Continue With Trial") → play → A on the controls card → the wave comes down.</summary>
+        void EmpiezaPartida()
+        {
+            AlMenuPrincipal();
+            bool aviso = Guide.IsTrialMode && DatosJugador.partidasTotales > 0;
+            juego.Pulsa(Juego.A);
+            if (aviso)
+            {
+                juego.Hasta(() => Guide.IsVisible, 60);
+                juego.Entrada.Responde("0");
+            }
+            juego.Hasta(() => Jugando.Enabled && Jugando.Visible && !Posiciones.ActivaPantallaNegra, 2000);
+            Assert.False(Jugando.Ready);
+            juego.Pulsa(Juego.A);
+            Assert.True(Jugando.Ready);
+            juego.Hasta(() => PuedeMoverse, 3000);
+        }
+
+        /// <summary>An origami shot dropped on the hen's body.</summary>
+        DisparoMalos DisparoALaGallina()
+        {
+            LayerAccionInGame accion = Jugando.capaAction;
+            Rectangle cuerpo = accion.gestorGallina.CollitionRec1;
+            DisparoMalos disparo = new DisparoMalos(Juego.Campo<Texture2D>(accion, "texDisparoMalo"), new Vector2(cuerpo.Center.X, cuerpo.Center.Y), 0);
+            accion.escuadronOrigamis.listaDisparosMalos.Add(disparo);
+            return disparo;
+        }
+
+        /// <summary>Holds a button for n frames.</summary>
+        void Manten(int boton, int n)
+        {
+            MandoVirtual.Boton(boton, true);
+            juego.Frames(n);
+            MandoVirtual.Boton(boton, false);
+            juego.Frames(1);
+        }
+
+        /// <summary>Pause, then B: gives up and goes back to the menu.</summary>
+        void Rindete()
+        {
+            if (!Pausa.Visible)
+                juego.Pulsa(Juego.Start);
+            juego.Hasta(() => Pausa.Visible, 60);
+            juego.Pulsa(Juego.B);
+            juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
+        }
+
+        /// <summary>Path of the save file the game writes for this profile (the storage stand-in's folder).</summary>
+        static string FicheroGuardado()
+        {
+            string tag = DatosJugador.GamerTagActual;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "SavedGames",
+                "Chicken: Origami Invaders. " + tag + " SaveGame", "ChickenOrigamiInvaders_" + tag + ".sav");
+        }
+
+        [Fact]
+        public void JugarEnTrialConPartidasGuardadasAvisaYLaGallinaMueveDisparaYLanzaPow()
+        {
+            DatosJugador.partidasTotales = 1;
+            EmpiezaPartida();
+            // "Continue With Trial" wiped the old progress (partidasTotales back to 0) and counted this game.
+            Assert.Equal(1, DatosJugador.partidasTotales);
+            Assert.True(Jugando.capaAction.escuadronOrigamis.SePuedeDisparar);
+            Assert.False(Jugando.capaAction.escuadronOrigamis.CompruebaSiHanMuertoTodos());
+            Assert.Equal(5, Vidas);
+
+            float x = XGallina;
+            Manten(Juego.Drch, 20);
+            Assert.True(XGallina > x);
+            x = XGallina;
+            Manten(Juego.Izq, 20);
+            Assert.True(XGallina < x);
+
+            // Shooting empties the honey box and hits origami; released, the box fills again (after the hen's 2 s of waving).
+            int lleno = Juego.Campo<int>(Cajon, "maxBarraMielitos");
+            Assert.Equal(lleno, Juego.Campo<int>(Cajon, "barraMielitos"));
+            MandoVirtual.Boton(Juego.A, true);
+            juego.Hasta(() => Juego.Campo<int>(Cajon, "barraMielitos") == 0, 900);
+            juego.Hasta(() => Puntos > 0, 900);
+            MandoVirtual.Boton(Juego.A, false);
+            juego.Hasta(() => Juego.Campo<int>(Cajon, "barraMielitos") >= 20, 300);
+
+            // A full first bar of the POW meter: X throws it (level 1, the shield).
+            int veces = DatosJugador.pow1Veces;
+            Pow.AumentaHitCounter(13);
+            juego.Hasta(() => Posiciones.HayPow, 60);
+            juego.Pulsa(Juego.X);
+            Assert.False(Posiciones.HayPow);
+            Assert.Equal(veces + 1, DatosJugador.pow1Veces);
+            Assert.True(Jugando.capaAction.gestorGallina.HayEscudo());
+
+            Rindete();
+        }
+
+        [Fact]
+        public void CadaGolpeALaGallinaCuestaUnaVidaTrasDosSegundos()
+        {
+            EmpiezaPartida();
+            int vidas = Vidas;
+            DisparoMalos disparo = DisparoALaGallina();
+            juego.Frames(2);
+            Assert.False(disparo.Vivo);
+            Assert.False(PuedeMoverse);
+            // A second hit inside the 2 s it takes to lose the life costs nothing more.
+            juego.Frames(60);
+            disparo = DisparoALaGallina();
+            juego.Frames(2);
+            Assert.False(disparo.Vivo);
+            Assert.Equal(vidas, Vidas);
+            juego.Frames(75);
+            Assert.Equal(vidas - 1, Vidas);
+            juego.Frames(60);
+            Assert.Equal(vidas - 1, Vidas);
+            Rindete();
+        }
+
+        [Fact]
+        public void PausaConStartYReanudaConYElDispositivoConRTYBSeRindeGuardando()
+        {
+            EmpiezaPartida();
+            juego.Pulsa(Juego.Start);
+            Assert.True(Pausa.Visible && Pausa.Pausa);
+            Assert.False(Jugando.Enabled);
+            float x = XGallina;
+            Manten(Juego.Drch, 20);
+            Assert.Equal(x, XGallina);
+            juego.Pulsa(Juego.Y);
+            Assert.False(Pausa.Visible);
+            Assert.True(Jugando.Enabled);
+            Manten(Juego.Drch, 20);
+            Assert.True(XGallina > x);
+
+            // With the storage device gone, RT in the pause chooses one again.
+            DatosJugador.LugarGuardar = null;
+            juego.Pulsa(Juego.Start);
+            Assert.True(Pausa.Visible);
+            MandoVirtual.Gatillo(5, true);
+            juego.Frames(3);
+            MandoVirtual.Gatillo(5, false);
+            juego.Hasta(() => DatosJugador.LugarGuardar != null, 60);
+
+            string fichero = FicheroGuardado();
+            File.Delete(fichero);
+            juego.Pulsa(Juego.B);
+            juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
+            Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
+            juego.Hasta(() => File.Exists(fichero), 120);
+        }
+
+        [DllImport("libSDL2-2.0.so.0")] static extern int SDL_NumJoysticks();
+        [DllImport("libSDL2-2.0.so.0")] static extern bool SDL_JoystickIsVirtual(int deviceIndex);
+        [DllImport("libSDL2-2.0.so.0")] static extern int SDL_JoystickDetachVirtual(int deviceIndex);
+
+        [Fact]
+        public void LaPausaSeNiegaConLaMaquinaFueraYSeFuerzaSinMando()
+        {
+            EmpiezaPartida();
+            typeof(EscuadronOrigamis).GetMethod("DestruyelostodosApelo", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null)
+                .Invoke(Jugando.capaAction.escuadronOrigamis, new object[] { true });
+            juego.Hasta(() => Juego.Campo<GestorCartelMaquinaTragaperrasEI>(Intermedia, "gestorMaquinaTragaPerras").Visible, 120);
+            juego.Pulsa(Juego.Start);
+            Assert.False(Pausa.Visible);
+            Assert.True(Jugando.Enabled);
+            object maquina = Juego.Campo<object>(Intermedia, "gestorMaquinaTragaPerras");
+            juego.Hasta(() => Juego.Campo<object>(maquina, "estado").ToString() == "EsperandoPalanca", 600);
+            juego.Pulsa(Juego.A);
+            juego.Hasta(() => !Juego.Campo<GestorCartelMaquinaTragaperrasEI>(Intermedia, "gestorMaquinaTragaPerras").Visible, 3000);
+
+            // The controller is pulled out: play pauses by itself.
+            int i = 0;
+            while (i < SDL_NumJoysticks() && !SDL_JoystickIsVirtual(i)) i++;
+            Assert.Equal(0, SDL_JoystickDetachVirtual(i));
+            try
+            {
+                juego.Hasta(() => Pausa.Visible, 30);
+                Assert.False(Jugando.Enabled);
+            }
+            finally
+            {
+                Pon(typeof(MandoVirtual), "mando", IntPtr.Zero);
+                MandoVirtual.Conecta();
+                juego.Frames(2);
+            }
+            Assert.True(GestorPlayerYMandos.MandoConectado());
+            juego.Pulsa(Juego.Y);
+            Assert.True(Jugando.Enabled);
+            Rindete();
+        }
+
+        /// <summary>The last life goes: the game-over screen (EscenaPausa with Pausa false) comes.</summary>
+        void PierdeLaUltimaVida()
+        {
+            Pon(Juego.Campo<GestorVidas>(Gui, "gestorVidas"), "numVidas", 1);
+            DisparoALaGallina();
+            juego.Hasta(() => Pausa.Visible && !Pausa.Pausa, 200);
+            Assert.False(Jugando.Enabled);
+        }
+
+        [Fact]
+        public void FinDePartidaEnTrialSigueJugandoALosCincoSegundos()
+        {
+            EmpiezaPartida();
+            PierdeLaUltimaVida();
+            juego.Frames(280);
+            Assert.True(Pausa.Visible && !Pausa.Pausa);
+            juego.Hasta(() => Jugando.Enabled, 60);
+            Assert.False(Pausa.Visible);
+            Assert.Equal(5, Vidas);
+            Rindete();
+        }
+
+        [Fact]
+        public void FinDePartidaEnElJuegoCompletoCompraContinueConCincoEstatuasYApuntaElNombre()
+        {
+            HighScore tabla = DatosJugador.highScores;
+            Guide.IsTrialMode = false;
+            try
+            {
+                DatosJugador.highScores = new HighScore();
+                DatosJugador.estatuasActuales = 5;
+                EmpiezaPartida();
+                MandoVirtual.Boton(Juego.A, true);
+                juego.Hasta(() => Puntos > 0, 900);
+                MandoVirtual.Boton(Juego.A, false);
+
+                // Five statues: X buys a continue and play goes on with the lives back.
+                PierdeLaUltimaVida();
+                juego.Frames(60);
+                Assert.True(Pausa.Visible && !Pausa.Pausa);
+                juego.Pulsa(Juego.X);
+                Assert.Equal(0, DatosJugador.estatuasActuales);
+                Assert.True(Jugando.Enabled);
+                Assert.Equal(DatosJugador.vidasIniciales, Vidas);
+
+                // No statues left: the score goes into the hall of fame under the name typed in.
+                long puntos = Puntos;
+                PierdeLaUltimaVida();
+                Assert.True(Pausa.HayHS);
+                juego.Frames(30);
+                juego.Pulsa(Juego.A);
+                juego.Hasta(() => Guide.IsVisible, 60);
+                juego.Entrada.Responde("Gallina");
+                juego.Hasta(() => !Guide.IsVisible, 60);
+                juego.Frames(2);
+                juego.Pulsa(Juego.B);
+                juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
+                Assert.Equal(EstadosMenuPrincipal.HighScore, Menu.menuPpal.estadoMenu);
+                Assert.Equal("Gallina", DatosJugador.highScores.ArrayPuntuaciones[0].Nombre);
+                Assert.Equal(puntos, DatosJugador.highScores.ArrayPuntuaciones[0].Puntos);
+                juego.Pulsa(Juego.B);
+                Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
+            }
+            finally
+            {
+                Guide.IsTrialMode = true;
+                DatosJugador.highScores = tabla;
+            }
+        }
+    }
+}
