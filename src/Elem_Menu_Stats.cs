@@ -245,7 +245,8 @@ namespace Chicken_Origami_Invaders
             // gained since the panel was built are shown. The new objects replace the old ones in
             // listaBarras. The barraN fields still point to the objects made in the constructor.
             // Bars 1 to 4 are placed in the visible slots and the rest at posBarraOUT, the same
-            // layout the constructor produces.
+            // layout the constructor produces, so the scroll index goes back to the first bar too.
+            posicionadorBarras = 1;
             listaBarras[0] = new Escena_Menu.BarraStats(posBarra1, 1, texRelleno.Width * DatosJugador.dictionaryContadores[1] / int.Parse(DatosJugador.TopeActual(1)), DatosJugador.disfracesKillerBronceGallina[1].unlock, DatosJugador.disfracesKillerPlataGallina[1].unlock, DatosJugador.disfracesKillerOroGallina[1].unlock, "Paper Bird", DatosJugador.dictionaryContadores[1] + "/" + DatosJugador.TopeActual(1), texOrigami.Width / 2);
             listaBarras[1] = new Escena_Menu.BarraStats(posBarra2, 2, texRelleno.Width * DatosJugador.dictionaryContadores[2] / int.Parse(DatosJugador.TopeActual(2)), DatosJugador.disfracesKillerBronceGallina[2].unlock, DatosJugador.disfracesKillerPlataGallina[2].unlock, DatosJugador.disfracesKillerOroGallina[2].unlock, "Fly", DatosJugador.dictionaryContadores[2] + "/" + DatosJugador.TopeActual(2), texOrigami.Width / 2);
             listaBarras[2] = new Escena_Menu.BarraStats(posBarra3, 3, texRelleno.Width * DatosJugador.dictionaryContadores[3] / int.Parse(DatosJugador.TopeActual(3)), DatosJugador.disfracesKillerBronceGallina[3].unlock, DatosJugador.disfracesKillerPlataGallina[3].unlock, DatosJugador.disfracesKillerOroGallina[3].unlock, "Spider", DatosJugador.dictionaryContadores[3] + "/" + DatosJugador.TopeActual(3), texOrigami.Width / 2);

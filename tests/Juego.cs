@@ -27,7 +27,6 @@ namespace Juego_Chicken.Tests
 
         public Juego()
         {
-            Directory.CreateDirectory(Datos);   // GetFolderPath gives "" for a folder that doesn't exist
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Datos);
             Console.SetIn(Entrada);
             Game = new Game1();

@@ -149,7 +149,12 @@ namespace Juego_Chicken.Tests
             int veces = DatosJugador.pow1Veces;
             Pow.AumentaHitCounter(13);
             juego.Hasta(() => Posiciones.HayPow, 60);
-            juego.Pulsa(Juego.X);
+            // A hit freezes the hen and holds the throw back: wait for her, a few times at most.
+            for (int i = 0; i < 5 && Posiciones.HayPow; i++)
+            {
+                juego.Hasta(() => PuedeMoverse, 600);
+                juego.Pulsa(Juego.X);
+            }
             Assert.False(Posiciones.HayPow);
             Assert.Equal(veces + 1, DatosJugador.pow1Veces);
             Assert.True(Jugando.capaAction.gestorGallina.HayEscudo());
