@@ -70,6 +70,40 @@ namespace Juego_Chicken.Tests
             Hasta(() => GestorPlayerYMandos.TenemosPlayerSeleccionado && DatosJugador.LugarGuardar != null);
         }
 
+        /// <summary>From wherever the last test left the game to the main menu, at rest on "Play", with the trial boss timer restarted.</summary>
+        public void AlMenuPrincipal()
+        {
+            AlMenu();
+            EscenaMenu menu = Escena<EscenaMenu>("escenaMenu");
+            if (!(menu.Visible && menu.Enabled) || Escena<EscenaJugando>("escenaJugando").Enabled)
+            {
+                typeof(Game1).GetMethod("escenaJugando_goMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Game, new object[] { null, EventArgs.Empty });
+                Hasta(() => menu.Visible && menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
+            }
+            Escena<EscenaIntermedia>("escenaIntermedia").OcultaMaquinaTragaperras();
+            // B closes the tutorial, leaves the high scores and slides a side panel back to the main one.
+            for (int i = 0; i < 3 && (menu.tutorial.Activo || menu.menuPpal.estadoMenu != EstadosMenuPrincipal.Menu || Campo<int>(menu, "indicadorMenuActivo") != 2); i++)
+            {
+                Pulsa(B);
+                Hasta(() => Campo<bool>(menu, "MenusQuietos"), 300);
+            }
+            for (int i = 0; i < 7 && menu.menuPpal.IndicadorTextoActivo != 0; i++)
+                Pulsa(Arriba);
+            Assert.Equal(2, Campo<int>(menu, "indicadorMenuActivo"));
+            Assert.Equal(EstadosMenuPrincipal.Menu, menu.menuPpal.estadoMenu);
+            Assert.Equal(0, menu.menuPpal.IndicadorTextoActivo);
+            // Game time runs fast here: the trial boss (Game1.contadorBossDemo) must not come in the middle of a test.
+            Pon(Game, "contadorBossDemo", 0);
+            Pon(Game, "hayQlanzarBossDemo", false);
+        }
+
+        /// <summary>The save file the game writes for this profile, in the storage stand-in's folder.</summary>
+        public static string FicheroGuardado()
+        {
+            return Path.Combine(Datos, "SavedGames", "Chicken: Origami Invaders. " + DatosJugador.GamerTagActual + " SaveGame",
+                                "ChickenOrigamiInvaders_" + DatosJugador.GamerTagActual + ".sav");
+        }
+
         public void Pulsa(int boton)
         {
             MandoVirtual.Boton(boton, true);
@@ -84,6 +118,15 @@ namespace Juego_Chicken.Tests
             FieldInfo f = null;
             while (f == null && t != null) { f = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static); t = t.BaseType; }
             return (T)f.GetValue(o);
+        }
+
+        /// <summary>Sets a field, private or static (pass the Type for a static one).</summary>
+        public static void Pon(object o, string nombre, object valor)
+        {
+            Type t = o as Type ?? o.GetType();
+            FieldInfo f = null;
+            while (f == null && t != null) { f = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static); t = t.BaseType; }
+            f.SetValue(o is Type ? null : o, valor);
         }
 
         public T Escena<T>(string nombre) { return Campo<T>(Game, nombre); }

@@ -30,43 +30,10 @@ namespace Juego_Chicken.Tests
         float XGallina { get { return Jugando.capaAction.gestorGallina.DamePosGallina().X; } }
         bool PuedeMoverse { get { return Juego.Campo<bool>(Jugando, "permitidoMoverGallina"); } }
 
-        static void Pon(object o, string nombre, object valor)
-        {
-            Type t = o as Type ?? o.GetType();
-            FieldInfo f = null;
-            while (f == null && t != null) { f = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static); t = t.BaseType; }
-            f.SetValue(o is Type ? null : o, valor);
-        }
-
-        /// <summary>From wherever the last test left the game to the main menu, on "Play", with the trial boss timer restarted.</summary>
-        void AlMenuPrincipal()
-        {
-            juego.AlMenu();
-            if (!(Menu.Visible && Menu.Enabled))
-            {
-                typeof(Game1).GetMethod("escenaJugando_goMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(juego.Game, new object[] { null, EventArgs.Empty });
-                juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
-            }
-            // B closes the tutorial, leaves the high scores and slides a side panel back to the main one.
-            for (int i = 0; i < 3 && (Menu.tutorial.Activo || Menu.menuPpal.estadoMenu != EstadosMenuPrincipal.Menu || Juego.Campo<int>(Menu, "indicadorMenuActivo") != 2); i++)
-            {
-                juego.Pulsa(Juego.B);
-                juego.Hasta(() => Juego.Campo<bool>(Menu, "MenusQuietos"), 300);
-            }
-            for (int i = 0; i < 7 && Menu.menuPpal.IndicadorTextoActivo != 0; i++)
-                juego.Pulsa(Juego.Arriba);
-            Assert.Equal(2, Juego.Campo<int>(Menu, "indicadorMenuActivo"));
-            Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
-            Assert.Equal(0, Menu.menuPpal.IndicadorTextoActivo);
-            // Game time runs fast here: the trial boss (Game1.contadorBossDemo) must not come in the middle of a test.
-            Pon(juego.Game, "contadorBossDemo", 0);
-            Pon(juego.Game, "hayQlanzarBossDemo", false);
-        }
-
         /// <summary>Menu → A (in trial with saved games: the warning, answered "Continue With Trial") → play → A on the controls card → the wave comes down.</summary>
         void EmpiezaPartida()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             bool aviso = Guide.IsTrialMode && DatosJugador.partidasTotales > 0;
             juego.Pulsa(Juego.A);
             if (aviso)
@@ -108,14 +75,6 @@ namespace Juego_Chicken.Tests
             juego.Hasta(() => Pausa.Visible, 60);
             juego.Pulsa(Juego.B);
             juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
-        }
-
-        /// <summary>Path of the save file the game writes for this profile (the storage stand-in's folder).</summary>
-        static string FicheroGuardado()
-        {
-            string tag = DatosJugador.GamerTagActual;
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "SavedGames",
-                "Chicken: Origami Invaders. " + tag + " SaveGame", "ChickenOrigamiInvaders_" + tag + ".sav");
         }
 
         [Fact]
@@ -209,7 +168,7 @@ namespace Juego_Chicken.Tests
             MandoVirtual.Gatillo(5, false);
             juego.Hasta(() => DatosJugador.LugarGuardar != null, 60);
 
-            string fichero = FicheroGuardado();
+            string fichero = Juego.FicheroGuardado();
             File.Delete(fichero);
             juego.Pulsa(Juego.B);
             juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
@@ -247,7 +206,7 @@ namespace Juego_Chicken.Tests
             }
             finally
             {
-                Pon(typeof(MandoVirtual), "mando", IntPtr.Zero);
+                Juego.Pon(typeof(MandoVirtual), "mando", IntPtr.Zero);
                 MandoVirtual.Conecta();
                 juego.Frames(2);
             }
@@ -260,7 +219,7 @@ namespace Juego_Chicken.Tests
         /// <summary>The last life goes: the game-over screen (EscenaPausa with Pausa false) comes.</summary>
         void PierdeLaUltimaVida()
         {
-            Pon(Juego.Campo<GestorVidas>(Gui, "gestorVidas"), "numVidas", 1);
+            Juego.Pon(Juego.Campo<GestorVidas>(Gui, "gestorVidas"), "numVidas", 1);
             DisparoALaGallina();
             juego.Hasta(() => Pausa.Visible && !Pausa.Pausa, 200);
             Assert.False(Jugando.Enabled);

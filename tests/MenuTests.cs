@@ -25,36 +25,6 @@ namespace Juego_Chicken.Tests
         bool Quietos { get { return Juego.Campo<bool>(Menu, "MenusQuietos"); } }
         Elem_Menu_Armario Armario { get { return Juego.Campo<Elem_Menu_Armario>(Menu, "menuArmario"); } }
         Elem_Menu_Stats Stats { get { return Juego.Campo<Elem_Menu_Stats>(Menu, "menuStats"); } }
-        static string Fichero
-        {
-            get
-            {
-                return Path.Combine(Juego.Datos, "SavedGames", "Chicken: Origami Invaders. " + DatosJugador.GamerTagActual + " SaveGame",
-                                    "ChickenOrigamiInvaders_" + DatosJugador.GamerTagActual + ".sav");
-            }
-        }
-
-        /// <summary>From wherever the last test left the game to the main menu, at rest, on its first entry.</summary>
-        void AlMenuPrincipal()
-        {
-            juego.AlMenu();
-            if (!(Menu.Visible && Menu.Enabled))
-            {
-                typeof(Game1).GetMethod("escenaJugando_goMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(juego.Game, new object[] { null, EventArgs.Empty });
-                juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
-            }
-            for (int i = 0; i < 3 && (Menu.tutorial.Activo || Menu.menuPpal.estadoMenu != EstadosMenuPrincipal.Menu || Panel != 2); i++)
-            {
-                juego.Pulsa(Juego.B);
-                juego.Hasta(() => Quietos, 300);
-            }
-            Entrada(0);
-            Assert.Equal(2, Panel);
-            Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
-            // Game time runs fast here: the trial boss timer must not fire during a test.
-            typeof(Game1).GetField("contadorBossDemo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(juego.Game, 0);
-        }
-
         /// <summary>Moves the main menu's selection to entry n (0 play ... 6 exit) with the D-pad.</summary>
         void Entrada(int n)
         {
@@ -107,7 +77,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void ElArmarioPoneElDisfrazElegidoYBVuelveAlMenu()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             DatoDisfraz disfraz = DatosJugador.disfracesKillerBronceGallina[1], bloqueado = DatosJugador.disfracesKillerBronceGallina[2];
             bool antes = disfraz.unlock, antes2 = bloqueado.unlock;
             try
@@ -153,7 +123,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LasEstadisticasBajanEnseñanMasYBorranTodoSoloSiSeConfirma()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             Gatillo(5);                                       // RT
             juego.Hasta(() => Panel == 3 && Quietos, 300);
             Assert.Equal(-1280f, Juego.Campo<Vector2>(Menu.menuPpal, "posicionInicial").X);
@@ -167,7 +137,7 @@ namespace Juego_Chicken.Tests
             DatosJugador.partidasTotales = 7;
             DatosJugador.dictionaryContadores[1] = 30;
             Guarda();
-            Assert.True(File.Exists(Fichero));
+            Assert.True(File.Exists(Juego.FicheroGuardado()));
             juego.Pulsa(Juego.Y);
             Responde("1");                                    // Cancel
             Assert.Equal(7, DatosJugador.partidasTotales);
@@ -177,7 +147,7 @@ namespace Juego_Chicken.Tests
             // The bars are rebuilt from the wiped data with the first four shown: the scroll starts over too.
             juego.Hasta(() => DatosJugador.partidasTotales == 0 && Juego.Campo<int>(Stats, "posicionadorBarras") == 1, 60);
             Assert.Equal(0, DatosJugador.dictionaryContadores[1]);
-            Assert.False(File.Exists(Fichero));
+            Assert.False(File.Exists(Juego.FicheroGuardado()));
             Assert.False(DatosJugador.Load());                // no save left to load
 
             juego.Pulsa(Juego.B);
@@ -188,7 +158,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LasPuntuacionesSeVenYBVuelveAlMenu()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             Entrada(4);                                       // "HighScores"
             juego.Pulsa(Juego.A);
             Assert.Equal(EstadosMenuPrincipal.HighScore, Menu.menuPpal.estadoMenu);
@@ -234,7 +204,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void ComoJugarPasaLasPizarrasConAYBLasCierra()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             Tutorial tutorial = Menu.tutorial;
             Entrada(3);                                       // "how to play"
             juego.Pulsa(Juego.A);
@@ -261,7 +231,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LosCreditosSalenTrasElDestelloYAVuelveAlMenuPasados3s5()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             EscenaCreditos creditos = juego.Escena<EscenaCreditos>("escenaCreditos");
             Entrada(5);                                       // "credits"
             juego.Pulsa(Juego.A);
@@ -280,7 +250,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void SalirPreguntaYSoloByeByePideLaSalida()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             // Game1's handler calls Game.Exit, which would end the shared game: it is swapped for a
             // counter for this test only.
             EventHandler deGame1 = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), juego.Game,
@@ -313,7 +283,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void ComprarEnTrialSinLiveSoloAvisa()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             string caja = Salida(() => { juego.Pulsa(Juego.X); juego.Hasta(() => Guide.IsVisible, 60); });
             Assert.Contains("is currely offline", caja);
             Assert.DoesNotContain("No marketplace", caja);
@@ -324,7 +294,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void EnElJuegoCompletoXNoCompraYYEnElArmarioDaDisfracesAleatorios()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             Guide.IsTrialMode = false;
             try
             {
@@ -352,7 +322,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LoQueCambiaUnaPartidaSeGuardaYLoadLoDevuelve()
         {
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
             int partidas = DatosJugador.partidasTotales, ganadas = DatosJugador.VecesGanadoArana, muertos = DatosJugador.dictionaryContadores[3];
             bool bronce = DatosJugador.disfracesKillerBronceGallina[3].unlock;
             bool nivelGallina = DatosJugador.disfracesNivelesGallina[2].unlock, nivelGato = DatosJugador.disfracesNivelesGato[2].unlock;
@@ -367,10 +337,10 @@ namespace Juego_Chicken.Tests
                 DatosJugador.highScores = new HighScore();
                 DatosJugador.InsertaPuntuacion("Ana", 4200);
 
-                if (File.Exists(Fichero)) File.Delete(Fichero);
+                if (File.Exists(Juego.FicheroGuardado())) File.Delete(Juego.FicheroGuardado());
                 Guarda();
-                Assert.True(File.Exists(Fichero));
-                Assert.Contains("<partidasTotales>12</partidasTotales>", File.ReadAllText(Fichero));
+                Assert.True(File.Exists(Juego.FicheroGuardado()));
+                Assert.Contains("<partidasTotales>12</partidasTotales>", File.ReadAllText(Juego.FicheroGuardado()));
 
                 DatosJugador.partidasTotales = 0;
                 DatosJugador.VecesGanadoArana = 0;

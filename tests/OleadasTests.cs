@@ -28,14 +28,6 @@ namespace Juego_Chicken.Tests
         GestorCartelMaquinaTragaperrasEI Maquina { get { return Juego.Campo<GestorCartelMaquinaTragaperrasEI>(Intermedia, "gestorMaquinaTragaPerras"); } }
         string EstadoMaquina { get { return Juego.Campo<object>(Maquina, "estado").ToString(); } }
 
-        static void Pon(object o, string nombre, object valor)
-        {
-            Type t = o.GetType();
-            FieldInfo f = null;
-            while (f == null && t != null) { f = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t = t.BaseType; }
-            f.SetValue(o, valor);
-        }
-
         static void Invoca(object o, string metodo, params object[] args)
         {
             foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
@@ -43,27 +35,10 @@ namespace Juego_Chicken.Tests
             throw new MissingMethodException(metodo);
         }
 
-        /// <summary>From wherever the last test left the game, back to the main menu the way Game1's goMenu does.</summary>
-        void AlMenuPrincipal()
-        {
-            juego.AlMenu();
-            if (!(Menu.Visible && Menu.Enabled) || Jugando.Enabled)
-            {
-                Invoca(juego.Game, "escenaJugando_goMenu", null, EventArgs.Empty);
-                juego.Hasta(() => Menu.Visible && Menu.Enabled && !Jugando.Visible && !Posiciones.ActivaPantallaNegra, 2000);
-            }
-            Intermedia.OcultaMaquinaTragaperras();
-            for (int i = 0; i < 7 && Menu.menuPpal.IndicadorTextoActivo != 0; i++)
-                juego.Pulsa(Juego.Arriba);
-        }
-
         /// <summary>Menu → A (the trial warning answered) → play → A on the controls card → the first wave ready to shoot.</summary>
         void EmpiezaPartida()
         {
-            AlMenuPrincipal();
-            // The trial boss timer runs in every scene; restart it so it can't fire inside these tests.
-            Pon(juego.Game, "contadorBossDemo", 0);
-            Pon(juego.Game, "hayQlanzarBossDemo", false);
+            juego.AlMenuPrincipal();
             MandoVirtual.Boton(Juego.A, true);
             juego.Frames(3);
             MandoVirtual.Boton(Juego.A, false);
@@ -85,7 +60,7 @@ namespace Juego_Chicken.Tests
             {
                 Dictionary<int, int> dic = new Dictionary<int, int>();
                 for (int k = 0; k < 10; k++) dic[k] = v[r];
-                Pon(Juego.Campo<ElementoRuleta>(Maquina, "ruleta" + (r + 1)), "dicValoresRuleta", dic);
+                Juego.Pon(Juego.Campo<ElementoRuleta>(Maquina, "ruleta" + (r + 1)), "dicValoresRuleta", dic);
             }
         }
 
@@ -103,7 +78,7 @@ namespace Juego_Chicken.Tests
         {
             bool[] salidos = Juego.Campo<bool[]>(Jugando, "arrayMostros");
             for (int i = 0; i < 4; i++) salidos[i] = i != boss - 1;
-            Pon(Jugando, "bossesEliminados", boss == 5 ? 4 : 3);
+            Juego.Pon(Jugando, "bossesEliminados", boss == 5 ? 4 : 3);
             Escuadron.PesoAnteriorOleada = 570;
             Invoca(Escuadron, "DestruyelostodosApelo", true);
             juego.Hasta(() => Juego.Campo<bool>(MiniEscena, "activo"), 60);
@@ -135,7 +110,7 @@ namespace Juego_Chicken.Tests
             // after a boss the waves start again from weight 30
             Assert.Equal((int)Math.Round(30 * 1.3f), Escuadron.PesoAnteriorOleada);
             juego.Hasta(() => Escuadron.SePuedeDisparar, 3000);
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
 
         [Fact]
@@ -155,7 +130,7 @@ namespace Juego_Chicken.Tests
             EscenaCreditos creditos = juego.Escena<EscenaCreditos>("escenaCreditos");
             juego.Hasta(() => creditos.Visible && creditos.Enabled, 600);
             Assert.False(Jugando.Visible);
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
 
         [Fact]
@@ -192,7 +167,7 @@ namespace Juego_Chicken.Tests
                 foreach (KeyValuePair<int, int> c in contadores) DatosJugador.dictionaryContadores[c.Key] = c.Value;
                 for (int k = 1; k <= 19; k++) DatosJugador.disfracesKillerBronceGallina[k].unlock = bronces[k];
             }
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
 
         /// <summary>Pixels of the band where Game1 writes "Boss Incoming!!!" (left of the hen).</summary>
@@ -209,8 +184,8 @@ namespace Juego_Chicken.Tests
         public void EnTrialElBossLlegaALos6m48sConAvisoEnLosUltimos6s()
         {
             EmpiezaPartida();
-            Pon(juego.Game, "SeHalanzadoBoss", false);
-            Pon(juego.Game, "contadorBossDemo", 408000 - 6000 - 1000);
+            Juego.Pon(juego.Game, "SeHalanzadoBoss", false);
+            Juego.Pon(juego.Game, "contadorBossDemo", 408000 - 6000 - 1000);
             juego.Frames(1);
             Color[] sinAviso = BandaAviso();
             juego.Frames(1);
@@ -218,7 +193,7 @@ namespace Juego_Chicken.Tests
             int distintos = 0;
             for (int i = 0; i < otra.Length; i++) if (otra[i] != sinAviso[i]) distintos++;
             Assert.Equal(0, distintos);   // nothing else moves in that band
-            Pon(juego.Game, "contadorBossDemo", 408000 - 6000 + 500);
+            Juego.Pon(juego.Game, "contadorBossDemo", 408000 - 6000 + 500);
             juego.Frames(1);
             Color[] conAviso = BandaAviso();
             for (int i = 0; i < conAviso.Length; i++) if (conAviso[i] != otra[i]) distintos++;
@@ -229,7 +204,7 @@ namespace Juego_Chicken.Tests
             Assert.True(Juego.Campo<bool>(juego.Game, "SeHalanzadoBoss"));
             Assert.InRange(Juego.Campo<int>(Jugando, "BossActivo"), 1, 4);
             Assert.True(Juego.Campo<bool>(MiniEscena, "activo"));
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
 
         [Fact]
@@ -281,7 +256,7 @@ namespace Juego_Chicken.Tests
             string guardado = File.ReadAllText(Directory.GetFiles(partida, "*.sav", SearchOption.AllDirectories)[0]);
             Assert.Contains("<nivelJugador>1</nivelJugador>", guardado);
             Assert.Contains("<puntosEnBarra>" + DatosJugador.puntosEnBarra + "</puntosEnBarra>", guardado);
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
 
         [Fact]
@@ -298,7 +273,7 @@ namespace Juego_Chicken.Tests
             Assert.Equal(estatuas + 5, DatosJugador.estatuasActuales);   // "3 of Kind! you won a continue!"
             Assert.Equal(mielitos + 3, Jugando.capaGUI.CuantosMielitosTengoYA());
             Assert.Equal((int)Math.Round(peso * 1.1f), Escuadron.PesoAnteriorOleada);
-            AlMenuPrincipal();
+            juego.AlMenuPrincipal();
         }
     }
 }
