@@ -1,7 +1,8 @@
 // Stand-in for XNA's Microsoft.Xna.Framework.GamerServices (the Xbox LIVE guide, sign-in and
 // marketplace), which MonoGame does not have. There is no LIVE here: one local profile, trial mode
-// always on, message boxes and text entry on standard input and output, and a virtual SDL game
-// controller fed from the keyboard in place of the console's pad.
+// always on, message boxes and text entry on standard input and output (modal: the game waits for
+// the answer, as the console's Guide holds the controller), and a virtual SDL game controller fed
+// from the keyboard in place of the console's pad.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -67,18 +68,15 @@ namespace Microsoft.Xna.Framework.GamerServices
             Console.WriteLine("The local profile " + Environment.UserName + " is signed in.");
         }
 
+        /// <summary>Reads the answer on the calling thread, so no frame runs and no press is taken
+        /// while the box waits; the callback then runs with a completed result.</summary>
         static IAsyncResult Pregunta(AsyncCallback callback, object state, Func<string, object> respuesta)
         {
-            visible = true;
             Resultado r = new Resultado(state);
-            Thread hilo = new Thread(() =>
-            {
-                r.Completa(respuesta(Console.In.ReadLine()));
-                visible = false;
-                if (callback != null) callback(r);
-            });
-            hilo.IsBackground = true;
-            hilo.Start();
+            visible = true;
+            try { r.Completa(respuesta(Console.In.ReadLine())); }
+            finally { visible = false; }
+            if (callback != null) callback(r);
             return r;
         }
     }
@@ -177,7 +175,7 @@ namespace Microsoft.Xna.Framework.GamerServices
         public void Completa(object valor) { Valor = valor; IsCompleted = true; hecho.Set(); }
         public object AsyncState { get; private set; }
         public WaitHandle AsyncWaitHandle { get { return hecho; } }
-        public bool CompletedSynchronously { get { return false; } }
+        public bool CompletedSynchronously { get { return true; } }
         public bool IsCompleted { get; private set; }
     }
 }

@@ -104,6 +104,17 @@ namespace Juego_Chicken.Tests
                                 "ChickenOrigamiInvaders_" + DatosJugador.GamerTagActual + ".sav");
         }
 
+        static readonly FieldInfo PuedeGuardar = typeof(DatosJugador).GetField("PuedesHacerNewSave", BindingFlags.NonPublic | BindingFlags.Static);
+
+        /// <summary>DatosJugador.Save writes at most once per 3 s of game time: the window is opened
+        /// for this write and left open, so the game's next save is not held back by a test's.</summary>
+        public static void Guarda()
+        {
+            PuedeGuardar.SetValue(null, true);
+            DatosJugador.Save();
+            PuedeGuardar.SetValue(null, true);
+        }
+
         public void Pulsa(int boton)
         {
             MandoVirtual.Boton(boton, true);
@@ -134,12 +145,13 @@ namespace Juego_Chicken.Tests
         public void Dispose() { Game.Dispose(); }
     }
 
-    /// <summary>Standard input for the Guide stand-in: each ReadLine waits for the test's answer.</summary>
+    /// <summary>Standard input for the Guide stand-in: the test queues each answer before the press
+    /// that opens the box; a box with no answer queued reads the end of input after 10 s.</summary>
     public sealed class Respuestas : TextReader
     {
         readonly BlockingCollection<string> lineas = new BlockingCollection<string>();
         public void Responde(string linea) { lineas.Add(linea); }
-        public override string ReadLine() { return lineas.Take(); }
+        public override string ReadLine() { string linea; lineas.TryTake(out linea, 10000); return linea; }
     }
 
     [CollectionDefinition("juego")]

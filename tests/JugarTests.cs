@@ -34,13 +34,15 @@ namespace Juego_Chicken.Tests
         void EmpiezaPartida()
         {
             juego.AlMenuPrincipal();
-            bool aviso = Guide.IsTrialMode && DatosJugador.partidasTotales > 0;
-            juego.Pulsa(Juego.A);
-            if (aviso)
-            {
-                juego.Hasta(() => Guide.IsVisible, 60);
+            if (Guide.IsTrialMode && DatosJugador.partidasTotales > 0)
                 juego.Entrada.Responde("0");
-            }
+            juego.Pulsa(Juego.A);
+            AlJuego();
+        }
+
+        /// <summary>From the menu's A to the wave coming down: the controls card, then A.</summary>
+        void AlJuego()
+        {
             juego.Hasta(() => Jugando.Enabled && Jugando.Visible && !Posiciones.ActivaPantallaNegra, 2000);
             Assert.False(Jugando.Ready);
             juego.Pulsa(Juego.A);
@@ -81,8 +83,23 @@ namespace Juego_Chicken.Tests
         public void JugarEnTrialConPartidasGuardadasAvisaYLaGallinaMueveDisparaYLanzaPow()
         {
             DatosJugador.partidasTotales = 1;
-            EmpiezaPartida();
-            // "Continue With Trial" wiped the old progress (partidasTotales back to 0) and counted this game.
+            Juego.Guarda();
+            juego.AlMenuPrincipal();
+            // The warning waits for its answer: a press meanwhile is not taken, "Let me think about it" keeps all.
+            juego.Entrada.Responde("1");
+            juego.Entrada.Responde("1");
+            juego.Pulsa(Juego.A);
+            juego.Pulsa(Juego.A);
+            juego.Frames(30);
+            Assert.True(Menu.Enabled && !Jugando.Enabled);
+            Assert.True(File.Exists(Juego.FicheroGuardado()));
+            Assert.Equal(1, DatosJugador.partidasTotales);
+
+            // "Continue With Trial" wipes the old progress and its save, then counts this game.
+            juego.Entrada.Responde("0");
+            juego.Pulsa(Juego.A);
+            Assert.False(File.Exists(Juego.FicheroGuardado()));
+            AlJuego();
             Assert.Equal(1, DatosJugador.partidasTotales);
             Assert.True(Jugando.capaAction.escuadronOrigamis.SePuedeDisparar);
             Assert.False(Jugando.capaAction.escuadronOrigamis.CompruebaSiHanMuertoTodos());
@@ -266,11 +283,8 @@ namespace Juego_Chicken.Tests
                 PierdeLaUltimaVida();
                 Assert.True(Pausa.HayHS);
                 juego.Frames(30);
-                juego.Pulsa(Juego.A);
-                juego.Hasta(() => Guide.IsVisible, 60);
                 juego.Entrada.Responde("Gallina");
-                juego.Hasta(() => !Guide.IsVisible, 60);
-                juego.Frames(2);
+                juego.Pulsa(Juego.A);
                 juego.Pulsa(Juego.B);
                 juego.Hasta(() => Menu.Visible && Menu.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
                 Assert.Equal(EstadosMenuPrincipal.HighScore, Menu.menuPpal.estadoMenu);

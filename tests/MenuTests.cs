@@ -42,25 +42,11 @@ namespace Juego_Chicken.Tests
             juego.Frames(3);
         }
 
-        /// <summary>Waits for the Guide box and answers it (the answer's handler runs on the Guide's thread).</summary>
-        void Responde(string respuesta)
+        /// <summary>Queues the answer to the Guide box, then presses the button that opens it.</summary>
+        void Responde(string respuesta, int boton)
         {
-            juego.Hasta(() => Guide.IsVisible, 60);
             juego.Entrada.Responde(respuesta);
-            juego.Hasta(() => !Guide.IsVisible, 60);
-            Thread.Sleep(100);
-            juego.Frames(2);
-        }
-
-        static readonly FieldInfo PuedeGuardar = typeof(DatosJugador).GetField("PuedesHacerNewSave", BindingFlags.NonPublic | BindingFlags.Static);
-
-        /// <summary>DatosJugador.Save writes at most once per 3 s of game time: the window is opened
-        /// for this write and left open, so the game's next save is not held back by a test's.</summary>
-        static void Guarda()
-        {
-            PuedeGuardar.SetValue(null, true);
-            DatosJugador.Save();
-            PuedeGuardar.SetValue(null, true);
+            juego.Pulsa(boton);
         }
 
         /// <summary>What the game writes to standard output (the Guide's boxes) while the action runs.</summary>
@@ -136,14 +122,12 @@ namespace Juego_Chicken.Tests
 
             DatosJugador.partidasTotales = 7;
             DatosJugador.dictionaryContadores[1] = 30;
-            Guarda();
+            Juego.Guarda();
             Assert.True(File.Exists(Juego.FicheroGuardado()));
-            juego.Pulsa(Juego.Y);
-            Responde("1");                                    // Cancel
+            Responde("1", Juego.Y);                           // Cancel
             Assert.Equal(7, DatosJugador.partidasTotales);
 
-            juego.Pulsa(Juego.Y);
-            Responde("0");                                    // Delete All
+            Responde("0", Juego.Y);                           // Delete All
             // The bars are rebuilt from the wiped data with the first four shown: the scroll starts over too.
             juego.Hasta(() => DatosJugador.partidasTotales == 0 && Juego.Campo<int>(Stats, "posicionadorBarras") == 1, 60);
             Assert.Equal(0, DatosJugador.dictionaryContadores[1]);
@@ -262,15 +246,13 @@ namespace Juego_Chicken.Tests
             try
             {
                 Entrada(6);                                   // "exit"
-                string caja = Salida(() => { juego.Pulsa(Juego.A); juego.Hasta(() => Guide.IsVisible, 60); });
+                string caja = Salida(() => Responde("1", Juego.A));      // Cancel
                 Assert.Contains("Do you really want to quit the game?", caja);
                 Assert.Contains("0: Bye Bye!", caja);
-                Responde("1");                                // Cancel
                 Assert.Equal(0, salidas);
                 Assert.True(Menu.Enabled && Menu.Visible);
 
-                juego.Pulsa(Juego.A);
-                Responde("0");                                // Bye Bye!
+                Responde("0", Juego.A);                       // Bye Bye!
                 juego.Hasta(() => salidas == 1, 60);
             }
             finally
@@ -284,10 +266,9 @@ namespace Juego_Chicken.Tests
         public void ComprarEnTrialSinLiveSoloAvisa()
         {
             juego.AlMenuPrincipal();
-            string caja = Salida(() => { juego.Pulsa(Juego.X); juego.Hasta(() => Guide.IsVisible, 60); });
+            string caja = Salida(() => Responde("", Juego.X));
             Assert.Contains("is currely offline", caja);
             Assert.DoesNotContain("No marketplace", caja);
-            Responde("");
             Assert.Equal(EstadosMenuPrincipal.Menu, Menu.menuPpal.estadoMenu);
         }
 
@@ -299,9 +280,7 @@ namespace Juego_Chicken.Tests
             try
             {
                 Posiciones.disfrazAleatorio = false;
-                juego.Pulsa(Juego.X);
-                juego.Frames(5);
-                Assert.False(Guide.IsVisible);
+                Assert.DoesNotContain("offline", Salida(() => juego.Pulsa(Juego.X)));
 
                 Entrada(2);
                 juego.Pulsa(Juego.A);
@@ -338,7 +317,7 @@ namespace Juego_Chicken.Tests
                 DatosJugador.InsertaPuntuacion("Ana", 4200);
 
                 if (File.Exists(Juego.FicheroGuardado())) File.Delete(Juego.FicheroGuardado());
-                Guarda();
+                Juego.Guarda();
                 Assert.True(File.Exists(Juego.FicheroGuardado()));
                 Assert.Contains("<partidasTotales>12</partidasTotales>", File.ReadAllText(Juego.FicheroGuardado()));
 

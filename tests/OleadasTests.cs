@@ -39,14 +39,9 @@ namespace Juego_Chicken.Tests
         void EmpiezaPartida()
         {
             juego.AlMenuPrincipal();
-            MandoVirtual.Boton(Juego.A, true);
-            juego.Frames(3);
-            MandoVirtual.Boton(Juego.A, false);
-            for (int i = 0; i < 60 && !Jugando.Enabled; i++)
-            {
-                if (Guide.IsVisible) { juego.Entrada.Responde("0"); juego.Hasta(() => !Guide.IsVisible, 300); }
-                juego.Frames(1);
-            }
+            if (Guide.IsTrialMode && DatosJugador.partidasTotales > 0)
+                juego.Entrada.Responde("0");
+            juego.Pulsa(Juego.A);
             juego.Hasta(() => Jugando.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
             juego.Pulsa(Juego.A);
             juego.Hasta(() => Escuadron.SePuedeDisparar, 3000);
