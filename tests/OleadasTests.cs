@@ -195,7 +195,7 @@ namespace Juego_Chicken.Tests
             Assert.True(distintos > 1000, distintos + " pixels changed");
             Assert.False(Posiciones.EstamosEnBoss);
 
-            juego.Hasta(() => Posiciones.EstamosEnBoss, 400);
+            juego.Hasta(() => Posiciones.EstamosEnBoss, 900);   // 5.5 s to 6:48, then the wave is cleared and the boss scene starts
             Assert.True(Juego.Campo<bool>(juego.Game, "SeHalanzadoBoss"));
             Assert.InRange(Juego.Campo<int>(Jugando, "BossActivo"), 1, 4);
             Assert.True(Juego.Campo<bool>(MiniEscena, "activo"));
