@@ -97,6 +97,27 @@ namespace Juego_Chicken.Tests
             Pon(Game, "hayQlanzarBossDemo", false);
         }
 
+        /// <summary>Menu → A (in trial with saved games: the warning, answered "Continue With Trial") → play → A on the controls card → the wave comes down.</summary>
+        public void EmpiezaPartida()
+        {
+            AlMenuPrincipal();
+            if (Guide.IsTrialMode && DatosJugador.partidasTotales > 0)
+                Entrada.Responde("0");
+            Pulsa(A);
+            AlJuego();
+        }
+
+        /// <summary>From the menu's A to the wave coming down, the hen free to move and the squadron to shoot: the controls card, then A.</summary>
+        public void AlJuego()
+        {
+            Func<EscenaJugando> jugando = () => Escena<EscenaJugando>("escenaJugando");
+            Hasta(() => jugando().Enabled && jugando().Visible && !Posiciones.ActivaPantallaNegra, 2000);
+            Assert.False(jugando().Ready);
+            Pulsa(A);
+            Assert.True(jugando().Ready);
+            Hasta(() => Campo<bool>(jugando(), "permitidoMoverGallina") && jugando().capaAction.escuadronOrigamis.SePuedeDisparar, 3000);
+        }
+
         /// <summary>The save file the game writes for this profile, in the storage stand-in's folder.</summary>
         public static string FicheroGuardado()
         {

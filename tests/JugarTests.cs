@@ -30,26 +30,6 @@ namespace Juego_Chicken.Tests
         float XGallina { get { return Jugando.capaAction.gestorGallina.DamePosGallina().X; } }
         bool PuedeMoverse { get { return Juego.Campo<bool>(Jugando, "permitidoMoverGallina"); } }
 
-        /// <summary>Menu → A (in trial with saved games: the warning, answered "Continue With Trial") → play → A on the controls card → the wave comes down.</summary>
-        void EmpiezaPartida()
-        {
-            juego.AlMenuPrincipal();
-            if (Guide.IsTrialMode && DatosJugador.partidasTotales > 0)
-                juego.Entrada.Responde("0");
-            juego.Pulsa(Juego.A);
-            AlJuego();
-        }
-
-        /// <summary>From the menu's A to the wave coming down: the controls card, then A.</summary>
-        void AlJuego()
-        {
-            juego.Hasta(() => Jugando.Enabled && Jugando.Visible && !Posiciones.ActivaPantallaNegra, 2000);
-            Assert.False(Jugando.Ready);
-            juego.Pulsa(Juego.A);
-            Assert.True(Jugando.Ready);
-            juego.Hasta(() => PuedeMoverse, 3000);
-        }
-
         /// <summary>An origami shot dropped on the hen's body.</summary>
         DisparoMalos DisparoALaGallina()
         {
@@ -99,7 +79,7 @@ namespace Juego_Chicken.Tests
             juego.Entrada.Responde("0");
             juego.Pulsa(Juego.A);
             Assert.False(File.Exists(Juego.FicheroGuardado()));
-            AlJuego();
+            juego.AlJuego();
             Assert.Equal(1, DatosJugador.partidasTotales);
             Assert.True(Jugando.capaAction.escuadronOrigamis.SePuedeDisparar);
             Assert.False(Jugando.capaAction.escuadronOrigamis.CompruebaSiHanMuertoTodos());
@@ -141,7 +121,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void CadaGolpeALaGallinaCuestaUnaVidaTrasDosSegundos()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             int vidas = Vidas;
             DisparoMalos disparo = DisparoALaGallina();
             juego.Frames(2);
@@ -163,7 +143,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void PausaConStartYReanudaConYElDispositivoConRTYBSeRindeGuardando()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             juego.Pulsa(Juego.Start);
             Assert.True(Pausa.Visible && Pausa.Pausa);
             Assert.False(Jugando.Enabled);
@@ -200,7 +180,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LaPausaSeNiegaConLaMaquinaFueraYSeFuerzaSinMando()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             typeof(EscuadronOrigamis).GetMethod("DestruyelostodosApelo", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null)
                 .Invoke(Jugando.capaAction.escuadronOrigamis, new object[] { true });
             juego.Hasta(() => Juego.Campo<GestorCartelMaquinaTragaperrasEI>(Intermedia, "gestorMaquinaTragaPerras").Visible, 120);
@@ -245,7 +225,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void FinDePartidaEnTrialSigueJugandoALosCincoSegundos()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             PierdeLaUltimaVida();
             juego.Frames(280);
             Assert.True(Pausa.Visible && !Pausa.Pausa);
@@ -264,7 +244,7 @@ namespace Juego_Chicken.Tests
             {
                 DatosJugador.highScores = new HighScore();
                 DatosJugador.estatuasActuales = 5;
-                EmpiezaPartida();
+                juego.EmpiezaPartida();
                 MandoVirtual.Boton(Juego.A, true);
                 juego.Hasta(() => Puntos > 0, 900);
                 MandoVirtual.Boton(Juego.A, false);

@@ -35,18 +35,6 @@ namespace Juego_Chicken.Tests
             throw new MissingMethodException(metodo);
         }
 
-        /// <summary>Menu → A (the trial warning answered) → play → A on the controls card → the first wave ready to shoot.</summary>
-        void EmpiezaPartida()
-        {
-            juego.AlMenuPrincipal();
-            if (Guide.IsTrialMode && DatosJugador.partidasTotales > 0)
-                juego.Entrada.Responde("0");
-            juego.Pulsa(Juego.A);
-            juego.Hasta(() => Jugando.Enabled && !Posiciones.ActivaPantallaNegra, 2000);
-            juego.Pulsa(Juego.A);
-            juego.Hasta(() => Escuadron.SePuedeDisparar, 3000);
-        }
-
         /// <summary>Each reel's cells all give the given value (0 honey, 1 enemies, 2 missiles, 3 speed).</summary>
         void FijaRuletas(int v1, int v2, int v3)
         {
@@ -85,7 +73,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void UnBossVencidoTraeLaMaquina()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             VieneElBoss(4);
             BossKendoGirls kendo = Jugando.capaAction.gestorBosses.bossKendoGirls;
             Assert.True(kendo.Vivo);
@@ -111,7 +99,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void ElBossFinalAcabaEnLaVictoriaYLosCreditos()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             VieneElBoss(5);
             BossFinal final = Jugando.capaAction.gestorBosses.bossFinal;
             Assert.True(final.Vivo);
@@ -131,7 +119,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void UnDisfrazDesbloqueadoJugandoSePoneTrasElBiombo()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             CapaDisfrazGallina capa = Juego.Campo<CapaDisfrazGallina>(Jugando.capaAction.gestorGallina, "capaDisfrazGallina");
             Assert.Null(Juego.Campo<Texture2D>(capa, "texCapaBase"));
             // Every origami kind one kill short of its bronze costume (put back afterwards: other tests shoot too).
@@ -178,7 +166,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void EnTrialElBossLlegaALos6m48sConAvisoEnLosUltimos6s()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             Juego.Pon(juego.Game, "SeHalanzadoBoss", false);
             Juego.Pon(juego.Game, "contadorBossDemo", 408000 - 6000 - 1000);
             juego.Frames(1);
@@ -205,7 +193,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void LaMaquinaEntreOleadasDaLaSiguienteOleadaSubeElNivelYGuarda()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             int peso = Escuadron.PesoAnteriorOleada;
             float velocidad = Escuadron.VelocidadDelEscuadron_emX();
             float disparos = Juego.Campo<float>(Escuadron, "probabilidadDisparoMalo");
@@ -257,7 +245,7 @@ namespace Juego_Chicken.Tests
         [Fact]
         public void TresIgualesDanUnContinueYLosMielitos()
         {
-            EmpiezaPartida();
+            juego.EmpiezaPartida();
             int estatuas = DatosJugador.estatuasActuales;
             int peso = Escuadron.PesoAnteriorOleada;
             int mielitos = Jugando.capaGUI.CuantosMielitosTengoYA();
