@@ -1,4 +1,3 @@
-using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
@@ -19,10 +18,6 @@ namespace Chicken_Origami_Invaders
         const float posYInicio = 720;
 
         float posY = posYInicio;
-
-        public TextosCreditos()
-        {
-        }
 
         public void Update()
         {

@@ -19,7 +19,7 @@ namespace Microsoft.Xna.Framework.GamerServices
         /// <summary>Trial mode: no purchase can be made here. Only tests set it to false.</summary>
         public static bool IsTrialMode = true;
 
-        static volatile bool visible;
+        static bool visible;
         public static bool IsVisible { get { return visible; } }
 
         public static IAsyncResult BeginShowMessageBox(string title, string text, IEnumerable<string> buttons,
@@ -41,7 +41,6 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         public static int? EndShowMessageBox(IAsyncResult result)
         {
-            result.AsyncWaitHandle.WaitOne();
             return (int?)((Resultado)result).Valor;
         }
 
@@ -54,7 +53,6 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         public static string EndShowKeyboardInput(IAsyncResult result)
         {
-            result.AsyncWaitHandle.WaitOne();
             return (string)((Resultado)result).Valor;
         }
 
