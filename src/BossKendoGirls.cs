@@ -374,6 +374,8 @@ namespace Chicken_Origami_Invaders
             // Resets projectiles and summons so a restarted fight starts empty.
             this.agapito = null;
             this.gatoSieso = null;
+            this.muriendo = false;
+            this.increaseTimeToExit = 0;
             this.listaOndasEspadazos.Clear();
             this.listaShurikens.Clear();
 
