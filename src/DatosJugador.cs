@@ -417,6 +417,7 @@ namespace Chicken_Origami_Invaders
             string itemPathaux = cadena1Ruta + GamerTagActual + ".sav";
             if (!changeContainer.FileExists(itemPathaux))
             {
+                changeContainer.Dispose();
                 return false;
             }
             else
@@ -583,10 +584,10 @@ namespace Chicken_Origami_Invaders
                 stream.Close();
 
 
-                // Dispose the container.
-                container.Dispose();
                 modeloDatosPersistencia = auxSelegame;
             }
+            // Dispose the container.
+            container.Dispose();
             ActualizaNumeroTotalDisfraces();
         }
         #endregion
