@@ -432,11 +432,13 @@ namespace Chicken_Origami_Invaders
             int numbicho = (int)sender;
             capaBackGround.QuitaMuneco(numbicho);
             capaAction.gestorBosses.ActivaBoss(numbicho);
-            // For the final boss the collapse handler is attached again, on top of the one
-            // attached in LoadContent, so the same boss can hold more than one subscription to
-            // this handler.
+            // For the final boss the collapse handler is attached again; it is detached first so
+            // the boss keeps a single subscription to this handler.
             if(numbicho == 5)
+            {
+                capaAction.gestorBosses.bossFinal.QseCaigaElescenario -=new EventHandler(bossFinal_QseCaigaElescenario);
                 capaAction.gestorBosses.bossFinal.QseCaigaElescenario +=new EventHandler(bossFinal_QseCaigaElescenario);
+            }
         }
 
         private void capaAction_avisaRecompensa(int tipo, int estadoOrigami)
