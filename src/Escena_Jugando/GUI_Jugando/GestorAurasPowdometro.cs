@@ -89,7 +89,7 @@ namespace Chicken_Origami_Invaders.Escena_Jugando.GUI_Jugando
                 else
                 {
                     this.sheetSizeX = 6;
-                    this.currentFrameY = Posiciones.random2.Next(0, 2);
+                    this.currentFrameY = Posiciones.random2.Next(0, System.Math.Max(1, cuad.Height / anchoAlto));
                 }
             }
 
@@ -177,9 +177,9 @@ namespace Chicken_Origami_Invaders.Escena_Jugando.GUI_Jugando
                     {
                         increase = 0;
                         currentFrame += 1;
-                        // Four frames are shown (0 to 3) even though frameSize assumes three cells
-                        // across the texture.
-                        if (currentFrame > 3)
+                        // Three frames are shown (0 to 2), matching the three cells frameSize
+                        // assumes across the texture.
+                        if (currentFrame > 2)
                         {
                             currentFrame = 0;
                             vivo = false;
