@@ -117,9 +117,9 @@ namespace Chicken_Origami_Invaders {
             // At 1280 wide a shot costs 20 screen pixels; at 640 wide it costs 10, while the
             // texture width still drops by 20.
             decrementoBaraRedimensionada = (int)(20 * (Posiciones.anchoPantallaParaFactorConversion / 1280f));
-            // Below 640 wide this scaled step truncates to 0, so the drawn bar stops refilling
-            // even while the texture region keeps growing.
-            incrementoBarraRedimensionada = (int)(2 * (Posiciones.anchoPantallaParaFactorConversion / 1280f));
+            // Below 640 wide this scaled step would truncate to 0, so it is kept at 1 or more and
+            // the drawn bar keeps refilling.
+            incrementoBarraRedimensionada = System.Math.Max(1, (int)(2 * (Posiciones.anchoPantallaParaFactorConversion / 1280f)));
             incrementoBarraSinredimensionar = 2;
 
             // Width that one recovered pellet adds, a quarter of the full texture; e.g. a 200 px
@@ -214,9 +214,9 @@ namespace Chicken_Origami_Invaders {
                                 contadorAspavientos++;
                                 increaseAspaVientos = 0;
                                 if (contadorAspavientos % 2 == 0)
-                                    inicioRecX_aPintar = anchoCajon * 4;
+                                    inicioRecX_aPintar = AnchoRect_aPintar * 4;
                                 else
-                                    inicioRecX_aPintar = anchoCajon * 5;
+                                    inicioRecX_aPintar = AnchoRect_aPintar * 5;
                             }
                         } else{
                         // Setting the counter to 0 instead of 1 lets AvisaQNoHayMielitos start a
