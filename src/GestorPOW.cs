@@ -668,6 +668,11 @@ namespace Chicken_Origami_Invaders
         private void AjustaCuentasConHitCounter()
         {
             /*el POW*/
+            if (tachadura.estadoActivo)
+            {
+                tachadura.ResetTachadura();
+                tachadura_tachado(this, null);
+            }
             hitCounter++;
             if (hitCounter > DatosJugador.comboMax)
                 DatosJugador.comboMax = hitCounter;
