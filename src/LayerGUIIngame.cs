@@ -173,7 +173,7 @@ namespace Chicken_Origami_Invaders
            
             gestorPuntos.SumaPuntos(gestorPow.DameHitCounter(), origami.EstadoOrigami());
             if (!hayPow2_o_3 && !origami.muertoXPow3_4 && !origami.Ardiendo) gestorPow.AumentaHitCounter();
-            if(origami.muertoXPow3_4 || origami.Ardiendo){
+            if(!hayPow2_o_3 && (origami.muertoXPow3_4 || origami.Ardiendo)){
                 if (origami.EstadoOrigami() == 0)  gestorPow.AumentaHitCounter();
             }
             if (hayPow2_o_3)
