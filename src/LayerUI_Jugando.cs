@@ -21,6 +21,7 @@ namespace Chicken_Origami_Invaders
 
         private GamePadState mandoAnterior;
         private GamePadState mandoActual;
+        private KeyboardState tecladoAnterior;
 
         /// Detecta si las teclas están pulsadas 
         public void Update(GameTime gameTime)
@@ -67,10 +68,9 @@ namespace Chicken_Origami_Invaders
                 if (Keyboard.GetState().IsKeyDown(Keys.M) ||
                     GamePad.GetState(GestorPlayerYMandos.IndiceJugadorActual).IsButtonDown(Buttons.X))
                 {
-                    // Fires only on the frame X goes from up to down; holding X yields one shot.
-                    // The M key passes the outer test but never this one, so the keyboard alone
-                    // cannot fire this shot.
-                    if ((mandoActual.IsButtonDown(Buttons.X) && !mandoAnterior.IsButtonDown(Buttons.X)))
+                    // Fires only on the frame X or M goes from up to down; holding either yields one shot.
+                    if ((mandoActual.IsButtonDown(Buttons.X) && !mandoAnterior.IsButtonDown(Buttons.X)) ||
+                        (Keyboard.GetState().IsKeyDown(Keys.M) && !tecladoAnterior.IsKeyDown(Keys.M)))
                     {
                         if (disparaPow != null)
                             disparaPow(this, null);
@@ -79,6 +79,7 @@ namespace Chicken_Origami_Invaders
             }
             // updateamos el mandoAnterior
             this.mandoAnterior = this.mandoActual;
+            this.tecladoAnterior = Keyboard.GetState();
         }
     }
 }
