@@ -282,6 +282,7 @@ namespace Chicken_Origami_Invaders
 
         public static void PlayChangeSelecT()
         {
+            changeSelection = soundBank.GetCue("changeSelection");
             changeSelection.Play();
         }
 
@@ -317,16 +318,19 @@ namespace Chicken_Origami_Invaders
 
         public static void shootPlaySound()
         {
+            shootFlaco = soundBank.GetCue("shootFlaco");
             shootFlaco.Play();
         }
 
         public static void shootOriSound()
         {
+            shootOrigami = soundBank.GetCue("shootOrigami");
             shootOrigami.Play();
         }
 
         public static void shootrevSound()
         {
+            shootReverse = soundBank.GetCue("shootReverse");
             shootReverse.Play();
         }
 
@@ -337,15 +341,19 @@ namespace Chicken_Origami_Invaders
         
             switch (nivelDestino) {
                 case 1:
+                    FX_PowUp1 = soundBank.GetCue("FX_PowUp1");
                     FX_PowUp1.Play();
                     break;
                 case 2:
+                    FX_PowUp2 = soundBank.GetCue("FX_PowUp2");
                     FX_PowUp2.Play();
                     break;
                 case 3:
+                    FX_PowUp3 = soundBank.GetCue("FX_PowUp3");
                     FX_PowUp3.Play();
                     break;
                 case 4:
+                    FX_PowUp4 = soundBank.GetCue("FX_PowUp4");
                     FX_PowUp4.Play();
                     break;
             }
@@ -353,6 +361,7 @@ namespace Chicken_Origami_Invaders
 
         public static void shootenergiaSound()
         {
+            shootEnergia = soundBank.GetCue("specialEnergy2");
             shootEnergia.Play();
         }
 
@@ -390,6 +399,7 @@ namespace Chicken_Origami_Invaders
 
         public static void frameHitSound()
         {
+            frameHit = soundBank.GetCue("frameHitEffect");
             frameHit.Play();
         }
 
