@@ -290,6 +290,7 @@ namespace Chicken_Origami_Invaders
         /// </summary>
         public static void initialize(GraphicsDeviceManager graphicsDM)
         {
+            InitDicPuntos();
             // Reads the viewport, so the graphics device must already be created when this runs.
             graphics = graphicsDM;
             ratio = graphics.GraphicsDevice.Viewport.AspectRatio;
