@@ -202,13 +202,13 @@ namespace Chicken_Origami_Invaders
 
         /// <summary>
         /// Builds "HH:MM:SS" by padding each part below 10 with a leading zero, so 3 h 7 min 45 s
-        /// shows as "03:07:45". Hours is the TimeSpan hours component, from 0 to 23.
+        /// shows as "03:07:45". Hours is the whole number of total hours and may exceed 23.
         /// </summary>
         private string TiempoJugado()
         {
             string tiempo = "Total Game Time     ";
-            if (DatosJugador.tiempoTotalJuego.Hours >= 10) tiempo += DatosJugador.tiempoTotalJuego.Hours;
-            else tiempo += "0" + DatosJugador.tiempoTotalJuego.Hours;
+            if ((int)DatosJugador.tiempoTotalJuego.TotalHours >= 10) tiempo += (int)DatosJugador.tiempoTotalJuego.TotalHours;
+            else tiempo += "0" + (int)DatosJugador.tiempoTotalJuego.TotalHours;
             if (DatosJugador.tiempoTotalJuego.Minutes >= 10) tiempo += ":" + DatosJugador.tiempoTotalJuego.Minutes;
             else tiempo += ":0" + DatosJugador.tiempoTotalJuego.Minutes;
             if (DatosJugador.tiempoTotalJuego.Seconds >= 10) tiempo += ":" + DatosJugador.tiempoTotalJuego.Seconds;
