@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Chicken_Origami_Invaders;
 using Chicken_Origami_Invaders.Staticas;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Juego_Chicken.Tests
@@ -141,6 +143,16 @@ namespace Juego_Chicken.Tests
             MandoVirtual.Boton(boton, true);
             Frames(3);
             MandoVirtual.Boton(boton, false);
+            Frames(3);
+        }
+
+        /// <summary>A key pressed for 3 frames, put where the platform keeps the keys SDL reports down.</summary>
+        public void Pulsa(Keys tecla)
+        {
+            List<Keys> teclas = Campo<List<Keys>>(plataforma, "_keys");
+            teclas.Add(tecla);
+            Frames(3);
+            teclas.Remove(tecla);
             Frames(3);
         }
 

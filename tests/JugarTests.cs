@@ -7,6 +7,7 @@ using Chicken_Origami_Invaders.Staticas;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Juego_Chicken.Tests
@@ -101,18 +102,22 @@ namespace Juego_Chicken.Tests
             MandoVirtual.Boton(Juego.A, false);
             juego.Hasta(() => Juego.Campo<int>(Cajon, "barraMielitos") >= 20, 300);
 
-            // A full first bar of the POW meter: X throws it (level 1, the shield).
+            // A full first bar of the POW meter: X throws it (level 1, the shield), and then M on the keyboard.
             int veces = DatosJugador.pow1Veces;
-            Pow.AumentaHitCounter(13);
-            juego.Hasta(() => Posiciones.HayPow, 60);
-            // A hit freezes the hen and holds the throw back: wait for her, a few times at most.
-            for (int i = 0; i < 5 && Posiciones.HayPow; i++)
+            foreach (Action lanza in new Action[] { () => juego.Pulsa(Juego.X), () => juego.Pulsa(Keys.M) })
             {
-                juego.Hasta(() => PuedeMoverse, 600);
-                juego.Pulsa(Juego.X);
+                juego.Hasta(() => Juego.Campo<bool>(Pow, "puedeSumarHits"), 600);
+                Pow.AumentaHitCounter(13);
+                juego.Hasta(() => Posiciones.HayPow, 60);
+                // A hit freezes the hen and holds the throw back: wait for her, a few times at most.
+                for (int i = 0; i < 5 && Posiciones.HayPow; i++)
+                {
+                    juego.Hasta(() => PuedeMoverse, 600);
+                    lanza();
+                }
+                Assert.False(Posiciones.HayPow);
             }
-            Assert.False(Posiciones.HayPow);
-            Assert.Equal(veces + 1, DatosJugador.pow1Veces);
+            Assert.Equal(veces + 2, DatosJugador.pow1Veces);
             Assert.True(Jugando.capaAction.gestorGallina.HayEscudo());
 
             Rindete();
@@ -137,6 +142,32 @@ namespace Juego_Chicken.Tests
             Assert.Equal(vidas - 1, Vidas);
             juego.Frames(60);
             Assert.Equal(vidas - 1, Vidas);
+            Rindete();
+        }
+
+        [Fact]
+        public void UnaMuerteSumaUnGolpeAlComboYUnGolpeTrasRomperloEmpiezaOtro()
+        {
+            juego.EmpiezaPartida();
+            // A burning origami in state 0 killed with power 2 or 3 on counts one hit, not two.
+            Origami origami = Jugando.capaAction.escuadronOrigamis.arrayOrigamis[0, 0];
+            Juego.Pon(origami, "estadoOrigami", 0);
+            origami.Ardiendo = true;
+            Gui.SumaPuntos(origami, true);
+            origami.Ardiendo = false;
+            juego.Frames(3);
+            Assert.Equal(1, Pow.DameHitCounter());
+
+            // A miss strikes the combo of 5 through; a hit before the strike ends starts the next combo at 1, and the strike's end keeps it.
+            Pow.AumentaHitCounter(4);
+            juego.Frames(6);
+            Assert.Equal(5, Pow.DameHitCounter());
+            Gui.ReseteaHitCounter();
+            Pow.AumentaHitCounter(1);
+            juego.Frames(1);
+            Assert.Equal(1, Pow.DameHitCounter());
+            juego.Frames(120);
+            Assert.Equal(1, Pow.DameHitCounter());
             Rindete();
         }
 

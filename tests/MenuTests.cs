@@ -118,7 +118,11 @@ namespace Juego_Chicken.Tests
             juego.Pulsa(Juego.Abajo);
             Assert.Equal(2, Juego.Campo<int>(Stats, "posicionadorBarras"));
             juego.Pulsa(Juego.A);
-            Assert.Equal(2, Juego.Campo<int>(Juego.Campo<SubStats>(Stats, "subStats"), "indicadorInfoPintar"));
+            SubStats subStats = Juego.Campo<SubStats>(Stats, "subStats");
+            Assert.Equal(2, Juego.Campo<int>(subStats, "indicadorInfoPintar"));
+            // Whole days of play count in the hours.
+            DatosJugador.tiempoTotalJuego = new TimeSpan(1, 1, 2, 3);
+            Assert.EndsWith("25:02:03", (string)typeof(SubStats).GetMethod("TiempoJugado", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(subStats, null));
 
             DatosJugador.partidasTotales = 7;
             DatosJugador.dictionaryContadores[1] = 30;
