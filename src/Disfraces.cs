@@ -243,7 +243,7 @@ namespace Chicken_Origami_Invaders
             // Both arguments are stored on a fresh object before the thread starts. Each thread
             // therefore gets its own copy of perchero and y, and a later call cannot overwrite
             // them. Writes made before Thread.Start are visible to the new thread.
-            u cargitaAsincrona = new u();
+            CargaDisfrazAsincrona cargitaAsincrona = new CargaDisfrazAsincrona();
             cargitaAsincrona.perchero = perchero;
             cargitaAsincrona.y = y;
 
@@ -251,7 +251,7 @@ namespace Chicken_Origami_Invaders
             // process will not exit until the work started here has finished. The Thread reference
             // is not kept after this method ends, so the thread cannot be joined or checked from
             // outside.
-            thread = new Thread(new ThreadStart(cargitaAsincrona.ey));
+            thread = new Thread(new ThreadStart(cargitaAsincrona.Carga));
             thread.Start();
         }
     }
