@@ -249,8 +249,8 @@ namespace Chicken_Origami_Invaders
         }
 
         /// <summary>
-        /// Raised every frame A or Space is up, also right after DalePalanca when the other device
-        /// is idle, so it only counts as a release when DalePalanca did not come this frame.
+        /// Raised every frame A and Space are both up; counts as a release only when DalePalanca
+        /// did not come this frame.
         /// </summary>
         public void ResetRestador()
         {

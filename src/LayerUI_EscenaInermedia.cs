@@ -21,8 +21,7 @@ namespace Chicken_Origami_Invaders
                     pulsadoA(this, null);
                 }
 
-                // Both events can fire in the same frame, e.g. space held while A is up.
-                if (Keyboard.GetState().IsKeyUp(Keys.Space) || GamePad.GetState(Staticas.GestorPlayerYMandos.IndiceJugadorActual).IsButtonUp(Buttons.A))
+                if (Keyboard.GetState().IsKeyUp(Keys.Space) && GamePad.GetState(Staticas.GestorPlayerYMandos.IndiceJugadorActual).IsButtonUp(Buttons.A))
                 {
                     levantadoA(this, null);
                 }

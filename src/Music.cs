@@ -133,6 +133,7 @@ namespace Chicken_Origami_Invaders
                 golpeDeKarte = soundBank.GetCue("hitKarte");
                 FX_LoseTheGame_A = soundBank.GetCue("FX_LoseTheGame_A");
                 FX_LoseTheGame_B = soundBank.GetCue("FX_LoseTheGame_B");
+                FX_WinTheGame3 = soundBank.GetCue("FX_WinTheGame3");
 
                 FX_PowUp1 = soundBank.GetCue("FX_PowUp1");
                 FX_PowUp2 = soundBank.GetCue("FX_PowUp2");

@@ -7,6 +7,7 @@ using Chicken_Origami_Invaders.Staticas;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Juego_Chicken.Tests
@@ -251,7 +252,19 @@ namespace Juego_Chicken.Tests
             int mielitos = Jugando.capaGUI.CuantosMielitosTengoYA();
             LimpiaOleada();
             FijaRuletas(0, 0, 0);
-            juego.Pulsa(Juego.A);
+            Func<int> marcoGris = () => Juego.Campo<int>(Juego.Campo<object>(Maquina, "marcoGris1"), "indicadorvisible");
+            Assert.True(marcoGris() < 0);   // off: hidden until its reel stops
+            // The lever pulled with Space, the pad's A up: no release while Space is down.
+            int soltadosConEspacio = 0;
+            EventHandler soltado = (s, e) => { if (Keyboard.GetState().IsKeyDown(Keys.Space)) soltadosConEspacio++; };
+            LayerUI_EscenaInermedia ui = Juego.Campo<LayerUI_EscenaInermedia>(Intermedia, "layerUIEscenaIntermedia");
+            ui.levantadoA += soltado;
+            juego.Pulsa(Keys.Space);
+            ui.levantadoA -= soltado;
+            Assert.Equal(0, soltadosConEspacio);
+            Assert.Equal("Girando", EstadoMaquina);
+            juego.Hasta(() => EstadoMaquina == "Contando", 1200);
+            Assert.True(marcoGris() > 0);   // on once the reel has stopped
             juego.Hasta(() => !Maquina.Visible, 2400);
             Assert.Equal(estatuas + 5, DatosJugador.estatuasActuales);   // "3 of Kind! you won a continue!"
             Assert.Equal(mielitos + 3, Jugando.capaGUI.CuantosMielitosTengoYA());

@@ -44,11 +44,10 @@ namespace Chicken_Origami_Invaders.Escena_Intermedia.Next_Wave
             switch (estado)
             {
                 case Estado.apagado:
-                    indicadorvisible = 1;
+                    indicadorvisible = -1;
                     break;
                 case Estado.encendido:
-                    // On means hidden here, since a negative value is not drawn.
-                    indicadorvisible = -1;
+                    indicadorvisible = 1;
                     break;
                 case Estado.parpadeando:
                     increase += gameTime.ElapsedGameTime.Milliseconds;
