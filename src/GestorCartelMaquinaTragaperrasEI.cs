@@ -249,16 +249,12 @@ namespace Chicken_Origami_Invaders
         }
 
         /// <summary>
-        /// Raised every frame A and Space are both up; counts as a release only when DalePalanca
-        /// did not come this frame.
+        /// Raised every frame A and Space are both up.
         /// </summary>
         public void ResetRestador()
         {
-            if (!botonAbajo)
-            {
-                botonSoltado = true;
-                restador = RESTADOR_INICIAL;
-            }
+            botonSoltado = true;
+            restador = RESTADOR_INICIAL;
         }
         #endregion
 
